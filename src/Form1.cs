@@ -236,8 +236,14 @@ namespace ColorProWheel
 			Environment.Exit(0);
 		}
 		/// <summary>
+		/// Under Mono a change of ShowInTaskbar recreates the window, and the new window stacks its
+		/// controls in reverse, so the last page and the sidebar's grid cover the rest. A hidden X
+		/// window has no taskbar entry anyway, so there it is left as it is.
+		/// </summary>
+		static readonly bool RunsOnMono = null != Type.GetType("Mono.Runtime");
+		/// <summary>
 		/// Only user closes are cancelled, and shutdown and other close reasons proceed normally.
-		/// The form is left minimized because the tray double-click restores only from that state.
+		/// The form is left minimized and hidden, the states that the tray double-click restores from.
 		/// </summary>
 		private void OnCancelNotClose(object sender, FormClosingEventArgs e)
 		{
@@ -246,23 +252,30 @@ namespace ColorProWheel
 				e.Cancel = true;
 				WindowState = FormWindowState.Minimized;
 				this.Hide();
-				this.ShowInTaskbar = false;
+				if (!RunsOnMono)
+				{
+					this.ShowInTaskbar = false;
+				}
 				this.notifyIcon1.Visible = true;
 			}
 		}
 
 
 		/// <summary>
-		/// This restores only from the minimized state that hiding to the tray leaves.
+		/// This restores from the minimized state that hiding to the tray leaves, and from the tray
+		/// itself, since Mono reads a hidden window's state back as Normal.
 		/// </summary>
 		private void NotifyIcon1MouseDoubleClick(object sender, EventArgs e)
 		{
-			if (FormWindowState.Minimized == this.WindowState)
+			if (FormWindowState.Minimized == this.WindowState || !this.Visible)
 			{
 				this.Show();
 				this.WindowState = FormWindowState.Normal;
 				this.Activate();
-				this.ShowInTaskbar = true;
+				if (!RunsOnMono)
+				{
+					this.ShowInTaskbar = true;
+				}
 			}
 		}
 		private void resetColor()

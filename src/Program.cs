@@ -14,7 +14,9 @@ namespace ColorProWheel
         static void Main()
         {
             //高DPI支持.
+#if NETCOREAPP
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
 
             // createNew is false when another copy already holds the product-named mutex.
             bool createNew;

@@ -1,0 +1,25 @@
+# Sets up the stand-ins for a run of ColorPro Integrate on this machine; sourced by stubs/start.sh
+# and .ci/run after the build. Starts the update stand-in (its pid in update_server), and exports
+# http_proxy, MONO_REGISTRY_PATH, BROWSER_LOG and LD_LIBRARY_PATH.
+stubs=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
+
+# The browser stand-in, written with its absolute path as Mono's file registry keeps the default
+# browser's command.
+key="$stubs/registry/ClassesRoot/http/shell/open/command"
+mkdir -p "$key"
+printf '<values>\n<value name="" type="string">&quot;%s&quot; &quot;%%1&quot;</value>\n</values>\n' \
+	"$stubs/browser.exe" > "$key/values.xml"
+export MONO_REGISTRY_PATH="$stubs/registry"
+export BROWSER_LOG="${BROWSER_LOG:-${TMPDIR:-/tmp}/colorpro-browser.log}"
+
+# The native stand-ins are built here.
+export LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+
+UPDATE_PORT="${UPDATE_PORT:-8765}"
+python3 "$stubs/update_server.py" "$UPDATE_PORT" 2>"${TMPDIR:-/tmp}/colorpro-update-server.log" &
+update_server=$!
+for i in $(seq 50); do
+	(exec 3<>"/dev/tcp/127.0.0.1/$UPDATE_PORT") 2>/dev/null && break
+	sleep 0.1
+done
+export http_proxy="http://127.0.0.1:$UPDATE_PORT"

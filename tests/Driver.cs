@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ColorProWheel;
+using Xunit;
+
+// The forms share one X connection and the tests read one browser log: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ColorProWheel.Tests
+{
+	/// <summary>
+	/// Drives Form1 as a user would: clicks its controls, answers its notice boxes and reads what
+	/// the browser stand-in was asked to open.
+	/// </summary>
+	static class Driver
+	{
+		const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+
+		public static Form1 ShowForm1()
+		{
+			Form1 form = new Form1();
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		public static T Get<T>(object owner, string field)
+		{
+			return (T)owner.GetType().GetField(field, Hidden).GetValue(owner);
+		}
+
+		/// <summary>
+		/// Raises a protected or private event method, as the control does on a user's action.
+		/// </summary>
+		public static void Raise(object target, string method, EventArgs e)
+		{
+			target.GetType().GetMethod(method, Hidden, null, new Type[] { e.GetType() }, null).Invoke(target, new object[] { e });
+		}
+
+		public static void Click(Control control)
+		{
+			Raise(control, "OnClick", EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Runs action, giving each notice box that it opens the answer; returns "caption: text"
+		/// of each box.
+		/// </summary>
+		public static List<string> Answering(DialogResult answer, Action action)
+		{
+			List<string> boxes = new List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					boxes.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
+					box.DialogResult = answer;
+				}
+			};
+			timer.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+			return boxes;
+		}
+
+		/// <summary>
+		/// Runs action and returns the address that the browser stand-in was then asked to open.
+		/// </summary>
+		public static string OpenedAddress(Action action)
+		{
+			string log = Environment.GetEnvironmentVariable("BROWSER_LOG");
+			long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+			action();
+			Stopwatch waited = Stopwatch.StartNew();
+			while (waited.ElapsedMilliseconds < 5000)
+			{
+				if (File.Exists(log) && new FileInfo(log).Length > before)
+				{
+					using (FileStream file = File.OpenRead(log))
+					{
+						file.Seek(before, SeekOrigin.Begin);
+						return new StreamReader(file).ReadToEnd().Trim();
+					}
+				}
+				Thread.Sleep(50);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Runs action with the update server answering json, through its own update stand-in.
+		/// </summary>
+		public static void WithUpdateJson(string json, Action action)
+		{
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			string file = Path.Combine(folder, "dept-pmsd/ColorProWheel/SoftwareUpdateEnvironment_Win.json");
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.WriteAllText(file, json);
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update_server.py");
+			Process server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+			IWebProxy proxy = WebRequest.DefaultWebProxy;
+			try
+			{
+				for (int i = 0; i < 100 && !Listening(port); i++)
+				{
+					Thread.Sleep(50);
+				}
+				WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+				action();
+			}
+			finally
+			{
+				WebRequest.DefaultWebProxy = proxy;
+				server.Kill();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		static bool Listening(int port)
+		{
+			try
+			{
+				new TcpClient("127.0.0.1", port).Close();
+				return true;
+			}
+			catch (SocketException)
+			{
+				return false;
+			}
+		}
+	}
+}
