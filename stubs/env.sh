@@ -1,6 +1,6 @@
 # Sets up the stand-ins for a run of ColorPro Integrate on this machine; sourced by stubs/start.sh
-# and .ci/run after the build. Starts the update stand-in (its pid in update_server), and exports
-# http_proxy, MONO_REGISTRY_PATH, BROWSER_LOG and LD_LIBRARY_PATH.
+# and .ci/run after the build. Builds the native stand-ins, starts the update stand-in (its pid in
+# update_server), and exports http_proxy, MONO_REGISTRY_PATH, BROWSER_LOG and LD_LIBRARY_PATH.
 stubs=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 
 # The browser stand-in, written with its absolute path as Mono's file registry keeps the default
@@ -12,7 +12,13 @@ printf '<values>\n<value name="" type="string">&quot;%s&quot; &quot;%%1&quot;</v
 export MONO_REGISTRY_PATH="$stubs/registry"
 export BROWSER_LOG="${BROWSER_LOG:-${TMPDIR:-/tmp}/colorpro-browser.log}"
 
-# The native stand-ins are built here.
+# The native stand-ins, built here. Mono matches a DllImport name case-sensitively, so user32 is
+# linked under each spelling that the program uses.
+mkdir -p "$stubs/lib"
+gcc -shared -fPIC -o "$stubs/lib/libuser32.so" "$stubs/user32.c" -lX11 -lpthread
+for name in User32.dll USER32.DLL user32.dll; do
+	ln -sf libuser32.so "$stubs/lib/$name"
+done
 export LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 
 UPDATE_PORT="${UPDATE_PORT:-8765}"

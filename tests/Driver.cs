@@ -135,6 +135,33 @@ namespace ColorProWheel.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs a command (xdotool, xprop) and returns what it printed.
+		/// </summary>
+		public static string Run(string file, string arguments)
+		{
+			using (Process process = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				string output = process.StandardOutput.ReadToEnd().Trim();
+				process.WaitForExit();
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// Waits up to five seconds, while the form's messages run, for done to become true.
+		/// </summary>
+		public static bool Until(Func<bool> done)
+		{
+			Stopwatch waited = Stopwatch.StartNew();
+			while (!done() && waited.ElapsedMilliseconds < 5000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			return done();
+		}
+
 		static bool Listening(int port)
 		{
 			try
@@ -146,6 +173,44 @@ namespace ColorProWheel.Tests
 			{
 				return false;
 			}
+		}
+	}
+
+	/// <summary>
+	/// An X client whose process has a program's name: a copy of xlogo.
+	/// Like Mono's own windows, its window has no _NET_WM_PID until SetPid.
+	/// </summary>
+	sealed class XClient : IDisposable
+	{
+		readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		readonly Process process;
+		readonly string window;
+
+		public XClient(string name)
+		{
+			Directory.CreateDirectory(folder);
+			File.Copy("/usr/bin/xlogo", Path.Combine(folder, name));
+			// Mono's windows take their controls' texts as names, so the title is made unique.
+			string title = name + "-" + Path.GetFileName(folder);
+			process = Process.Start(new ProcessStartInfo(Path.Combine(folder, name), "-title " + title) { UseShellExecute = false });
+			window = Driver.Run("xdotool", "search --sync --name ^" + title + "$");
+		}
+
+		public void SetPid()
+		{
+			Driver.Run("xprop", "-id " + window + " -f _NET_WM_PID 32c -set _NET_WM_PID " + process.Id);
+		}
+
+		public void Focus()
+		{
+			Driver.Run("xdotool", "windowfocus --sync " + window);
+		}
+
+		public void Dispose()
+		{
+			process.Kill();
+			process.WaitForExit();
+			Directory.Delete(folder, true);
 		}
 	}
 }
