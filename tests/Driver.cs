@@ -86,20 +86,15 @@ namespace ColorProWheel.Tests
 			string log = Environment.GetEnvironmentVariable("BROWSER_LOG");
 			long before = File.Exists(log) ? new FileInfo(log).Length : 0;
 			action();
-			Stopwatch waited = Stopwatch.StartNew();
-			while (waited.ElapsedMilliseconds < 5000)
+			if (!Until(() => File.Exists(log) && new FileInfo(log).Length > before))
 			{
-				if (File.Exists(log) && new FileInfo(log).Length > before)
-				{
-					using (FileStream file = File.OpenRead(log))
-					{
-						file.Seek(before, SeekOrigin.Begin);
-						return new StreamReader(file).ReadToEnd().Trim();
-					}
-				}
-				Thread.Sleep(50);
+				return null;
 			}
-			return null;
+			using (FileStream file = File.OpenRead(log))
+			{
+				file.Seek(before, SeekOrigin.Begin);
+				return new StreamReader(file).ReadToEnd().Trim();
+			}
 		}
 
 		/// <summary>
@@ -120,10 +115,7 @@ namespace ColorProWheel.Tests
 			IWebProxy proxy = WebRequest.DefaultWebProxy;
 			try
 			{
-				for (int i = 0; i < 100 && !Listening(port); i++)
-				{
-					Thread.Sleep(50);
-				}
+				Until(() => Listening(port));
 				WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
 				action();
 			}
