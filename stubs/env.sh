@@ -16,6 +16,7 @@ export BROWSER_LOG="${BROWSER_LOG:-${TMPDIR:-/tmp}/colorpro-browser.log}"
 # linked under each spelling that the program uses.
 mkdir -p "$stubs/lib"
 gcc -shared -fPIC -o "$stubs/lib/libuser32.so" "$stubs/user32.c" -lX11 -lpthread
+gcc -shared -fPIC -o "$stubs/lib/libhidapi.so" "$stubs/hidapi.c"
 for name in User32.dll USER32.DLL user32.dll; do
 	ln -sf libuser32.so "$stubs/lib/$name"
 done

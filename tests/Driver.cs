@@ -110,8 +110,7 @@ namespace ColorProWheel.Tests
 			free.Start();
 			int port = ((IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
-			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update_server.py");
-			Process server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
+			Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Stub("update_server.py") + "\" " + port + " \"" + folder + "\"") { UseShellExecute = false });
 			IWebProxy proxy = WebRequest.DefaultWebProxy;
 			try
 			{
@@ -125,6 +124,11 @@ namespace ColorProWheel.Tests
 				server.Kill();
 				Directory.Delete(folder, true);
 			}
+		}
+
+		public static string Stub(string name)
+		{
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs", name);
 		}
 
 		/// <summary>
@@ -203,6 +207,37 @@ namespace ColorProWheel.Tests
 			process.Kill();
 			process.WaitForExit();
 			Directory.Delete(folder, true);
+		}
+	}
+
+	/// <summary>
+	/// The wheel emulator (stubs/wheel_emulator.py), listening until it is unplugged or disposed.
+	/// </summary>
+	sealed class WheelEmulator : IDisposable
+	{
+		readonly Process process;
+
+		public WheelEmulator(bool busy = false)
+		{
+			process = Process.Start(new ProcessStartInfo("python3", "\"" + Driver.Stub("wheel_emulator.py") + "\"" + (busy ? " --busy" : ""))
+				{ UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+			// Its first line says that it listens.
+			process.StandardOutput.ReadLine();
+		}
+
+		public void Type(string command)
+		{
+			process.StandardInput.WriteLine(command);
+			process.StandardInput.Flush();
+		}
+
+		public void Dispose()
+		{
+			if (!process.HasExited)
+			{
+				process.Kill();
+			}
+			process.WaitForExit();
 		}
 	}
 }

@@ -14,18 +14,18 @@ namespace ColorProWheel.Tests
 	/// </summary>
 	public class SoftwareTests
 	{
-		static ToolStripMenuItem[] Programs(Form1 form)
+		internal static ToolStripMenuItem[] Programs(Form1 form)
 		{
 			return new[] { "photoshopToolStripMenuItem", "premiereToolStripMenuItem", "captureOneToolStripMenuItem" }
 				.Select(item => Get<ToolStripMenuItem>(form, item)).ToArray();
 		}
 
-		static string Ticked(Form1 form)
+		internal static string Ticked(Form1 form)
 		{
 			return string.Join(" ", Programs(form).Where(item => item.Checked).Select(item => item.Text));
 		}
 
-		static string Mode(Form1 form)
+		internal static string Mode(Form1 form)
 		{
 			return Get<string>(Get<ColorWheelComand>(form, "wheel"), "supportMode");
 		}
