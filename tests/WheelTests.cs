@@ -63,7 +63,10 @@ namespace ColorProWheel.Tests
 					{
 						Thread.Sleep(500);
 					}
-					Until(() => messages.Count >= before + 3 || "none" == mode);
+					else
+					{
+						Until(() => messages.Count >= before + 3);
+					}
 				}
 				Assert.Equal(new[] { "]", "[", "^z", "{RIGHT}", "{LEFT}", " ", "^{+}", "^-", "^z" }, messages);
 				wheel.StopColorWheel();
