@@ -23,9 +23,10 @@ namespace ColorProWheel
         
         public bool IsNeedUpdate()
         {
-            string json_string = @"http://downloads.example/dept-pmsd/ColorProWheel/SoftwareUpdateEnvironment_Win.json";
-            WebClient client = new WebClient();
-            string result = client.DownloadString(json_string);
+            string json_string = @"https://downloads.example/dept-pmsd/ColorProWheel/SoftwareUpdateEnvironment_Win.json";
+            string result;
+            using (WebClient client = new WebClient())
+                result = client.DownloadString(json_string);
             JObject jo = JObject.Parse(result);
             string AppName = jo.GetValue("appName", StringComparison.InvariantCultureIgnoreCase).
                 ToObject<string>();

@@ -1,6 +1,7 @@
 # Sets up the stand-ins for a run of ColorPro Integrate on this machine; sourced by stubs/start.sh
 # and .ci/run after the build. Builds the native stand-ins, starts the update stand-in (its pid in
-# update_server), and exports http_proxy, MONO_REGISTRY_PATH, BROWSER_LOG and LD_LIBRARY_PATH.
+# update_server), and exports http_proxy, MONO_REGISTRY_PATH, BROWSER_LOG, LD_LIBRARY_PATH and
+# XDG_CONFIG_HOME.
 stubs=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 
 # The browser stand-in, written with its absolute path as Mono's file registry keeps the default
@@ -21,6 +22,14 @@ for name in User32.dll USER32.DLL user32.dll; do
 	ln -sf libuser32.so "$stubs/lib/$name"
 done
 export LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+
+# The update stand-in's certificate for downloads.example, made once and trusted through a Mono
+# user certificate store of its own (XDG_CONFIG_HOME).
+mkdir -p "$stubs/tls"
+[ -f "$stubs/tls/cert.pem" ] || openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=downloads.example \
+	-addext subjectAltName=DNS:downloads.example -keyout "$stubs/tls/key.pem" -out "$stubs/tls/cert.pem" 2>/dev/null
+export XDG_CONFIG_HOME="$stubs/tls"
+cert-sync --quiet --user "$stubs/tls/cert.pem" >/dev/null
 
 UPDATE_PORT="${UPDATE_PORT:-8765}"
 python3 "$stubs/update_server.py" "$UPDATE_PORT" 2>"${TMPDIR:-/tmp}/colorpro-update-server.log" &
