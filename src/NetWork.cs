@@ -76,16 +76,19 @@ namespace ColorProWheel
         public bool OpenUrl()
         {
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
-            Process TestUrl = new Process();
+            Process TestUrl = null;
 
             if (key != null)
             {
                 string path = key.GetValue("").ToString();
-                int Index = path.IndexOf(".exe", StringComparison.Ordinal);
-                if (-1 == Index)
-                    Index = path.IndexOf(".EXE", StringComparison.Ordinal);
+                // The program runs to its .exe, or else to its closing quote or the first space.
+                int Start = path.StartsWith("\"") ? 1 : 0;
+                int Index = path.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
+                int End = -1 == Index ? path.IndexOf(1 == Start ? '"' : ' ', Start) : Index + 4;
+                if (-1 == End)
+                    End = path.Length;
 
-                TestUrl = Process.Start(path.Substring(1, Index + 3), colorprowheel_download_addr);
+                TestUrl = Process.Start(path.Substring(Start, End - Start), colorprowheel_download_addr);
             }
 
             return TestUrl != null;

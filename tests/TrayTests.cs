@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 using static ColorProWheel.Tests.Driver;
 
@@ -29,13 +31,34 @@ namespace ColorProWheel.Tests
 			}
 		}
 
-		[Fact]
-		public void ContactSupportOpensTheSupportPage()
+		[Theory]
+		// The default browser's command: quoted, unquoted, and quoted with no .exe.
+		[InlineData("\"{0}.exe\" \"%1\"")]
+		[InlineData("{0}.exe %1")]
+		[InlineData("\"{0}\" \"%1\"")]
+		public void ContactSupportOpensTheSupportPage(string command)
 		{
-			using (Form1 form = ShowForm1())
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(folder);
+			File.Copy(Stub("browser.exe"), Path.Combine(folder, "browser.exe"));
+			File.Copy(Stub("browser.exe"), Path.Combine(folder, "browser"));
+			// Mono keeps one key a path as written, so this is the path that NetWork opens.
+			RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\", true);
+			object registered = key.GetValue("");
+			try
 			{
-				Assert.Equal("https://www.vendor.example/global/colorpro/sw-support",
-					OpenedAddress(() => Get<ToolStripMenuItem>(form, "contactSupportToolStripMenuItem").PerformClick()));
+				key.SetValue("", string.Format(command, Path.Combine(folder, "browser")));
+				using (Form1 form = ShowForm1())
+				{
+					Assert.Equal("https://www.vendor.example/global/colorpro/sw-support",
+						OpenedAddress(() => Get<ToolStripMenuItem>(form, "contactSupportToolStripMenuItem").PerformClick()));
+				}
+			}
+			finally
+			{
+				key.SetValue("", registered);
+				key.Close();
+				Directory.Delete(folder, true);
 			}
 		}
 
