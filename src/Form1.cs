@@ -546,11 +546,13 @@ namespace ColorProWheel
 				wheel.OpenColorWheel();
 				if (false == wheel.StartColorWheel())
 				{
-					// An OK-only box returns OK, so a failed start always returns here with the
-					// item still unticked.
+					// An OK-only box returns OK, so a failed start always returns here, with the wheel
+					// closed again and the item still unticked.
 					var result = MessageBox.Show(contextMenuStrip1, "Please close vDisplayManager", "Hub is busy!", MessageBoxButtons.OK);
 					if (DialogResult.OK == result)
                     {
+						wheel.CloseColorWheel();
+						this.Cursor = Cursors.Default;
 						return;
                     }
 				}
