@@ -341,7 +341,6 @@ namespace ColorProWheel
 
 		private void infoLbl_Click(object sender, EventArgs e)
         {
-			InfoControl control = new InfoControl();
 			this.resetColor();
 			this.infoLbl.BackColor = Color.FromArgb(76, 92, 118);
 
@@ -675,7 +674,7 @@ namespace ColorProWheel
 				// the hook and clears the program ticks.
 				if (DialogResult.OK == resutl)
                 {
-					(this.prollingToolStripMenuItem as ToolStripMenuItem).PerformClick();
+					this.prollingToolStripMenuItem.PerformClick();
 				}
 			}
 			else
@@ -735,16 +734,14 @@ namespace ColorProWheel
 		/// </summary>
 		string GetActiveWindowTitle()
 		{
-			IntPtr hwnd = IntPtr.Zero;
-			hwnd = GetForegroundWindow(); //get_foreground_window
+			IntPtr hwnd = GetForegroundWindow(); //get_foreground_window
 
 			if (IntPtr.Zero == hwnd)
 			{
 				return "";
 			}
 			int pid = -1;
-			int thread_id = -1;
-			thread_id = GetWindowThreadProcessId(hwnd, out pid);
+			int thread_id = GetWindowThreadProcessId(hwnd, out pid);
 			if (-1 == thread_id || -1 == pid)
 			{
 				return "";
@@ -810,20 +807,19 @@ namespace ColorProWheel
 			string strActiveWindow = GetActiveWindowTitle();
 			if(null != strActiveWindow)
             {
-				EventArgs e = new EventArgs();
 				if (strActiveWindow.Contains("Photoshop"))
 				{
-					photoshopToolStripMenuItem_Click(this, e);
+					photoshopToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("Photoshop");
 				}
 				else if (strActiveWindow.Contains("Premiere"))
 				{
-					premiereToolStripMenuItem_Click(this, e);
+					premiereToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("Premiere");
 				}
 				else if (strActiveWindow.Contains("CaptureOne"))
 				{
-					captureOneToolStripMenuItem_Click(this, e);
+					captureOneToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("CaptureOne");
 				}
 			}
@@ -854,7 +850,7 @@ namespace ColorProWheel
 			Point ptMenu = new Point(0, 0);
 			GetCursorPos(ref ptMenu);
 			this.toolStripMenuItem1.Dock = DockStyle.Top;
-			(this.toolStripMenuItem1 as ToolStripMenuItem).DropDown.Show(this.notifyIcon1.ContextMenuStrip.Right, ptMenu.Y - this.toolStripMenuItem1.Height);
+			this.toolStripMenuItem1.DropDown.Show(this.notifyIcon1.ContextMenuStrip.Right, ptMenu.Y - this.toolStripMenuItem1.Height);
 			this.toolStripMenuItem1.DropDown.AutoClose = true;
 			this.toolStripMenuItem1.DropDown.BringToFront();
         }

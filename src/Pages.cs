@@ -26,11 +26,6 @@ namespace ColorProWheel
 		public Information() : base("Information") { }
 	}
 
-	public class InfoControl : GuidePage
-	{
-		public InfoControl() : base("Information") { }
-	}
-
 	public class PhotoShopPage1 : GuidePage
 	{
 		public PhotoShopPage1() : base("Photoshop 1 / 4") { }
