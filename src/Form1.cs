@@ -727,12 +727,12 @@ namespace ColorProWheel
 			}
 		}
 		/// <summary>
-		/// Despite the name, this returns a program key taken from the process name, not a window
-		/// title. It returns "" when the lookup fails and null for any other program. The tests are
+		/// This returns the front window's program key, taken from its process name. It returns ""
+		/// when the lookup fails and null for any other program. The tests are
 		/// case-sensitive substrings checked in order, so a name holding both "Photoshop" and
 		/// "Premiere" maps to Photoshop.
 		/// </summary>
-		string GetActiveWindowTitle()
+		string GetActiveProgram()
 		{
 			IntPtr hwnd = GetForegroundWindow(); //get_foreground_window
 
@@ -804,20 +804,20 @@ namespace ColorProWheel
             {
 				return;
             }
-			string strActiveWindow = GetActiveWindowTitle();
-			if(null != strActiveWindow)
+			string activeProgram = GetActiveProgram();
+			if(null != activeProgram)
             {
-				if (strActiveWindow.Contains("Photoshop"))
+				if (activeProgram.Contains("Photoshop"))
 				{
 					photoshopToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("Photoshop");
 				}
-				else if (strActiveWindow.Contains("Premiere"))
+				else if (activeProgram.Contains("Premiere"))
 				{
 					premiereToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("Premiere");
 				}
-				else if (strActiveWindow.Contains("CaptureOne"))
+				else if (activeProgram.Contains("CaptureOne"))
 				{
 					captureOneToolStripMenuItem_Click(this, EventArgs.Empty);
 					wheel.SetColorWheelSupportMode("CaptureOne");
