@@ -23,7 +23,7 @@ namespace ColorProWheel
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem prollingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem colorProIntegrateToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem photoshopToolStripMenuItem;
@@ -75,7 +75,7 @@ namespace ColorProWheel
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.prollingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.colorProIntegrateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.photoshopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.premiereToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -288,7 +288,7 @@ namespace ColorProWheel
             this.contextMenuStrip1.AllowDrop = true;
             this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.prollingToolStripMenuItem,
+            this.colorProIntegrateToolStripMenuItem,
             this.toolStripMenuItem1,
             this.contactSupportToolStripMenuItem,
             this.updateToolStripMenuItem,
@@ -297,12 +297,12 @@ namespace ColorProWheel
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(181, 114);
             // 
-            // prollingToolStripMenuItem
+            // colorProIntegrateToolStripMenuItem
             // 
-            this.prollingToolStripMenuItem.Name = "prollingToolStripMenuItem";
-            this.prollingToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
-            this.prollingToolStripMenuItem.Text = "ColorPro Integrate";
-            this.prollingToolStripMenuItem.Click += new System.EventHandler(this.prollingToolStripMenuItem_Click);
+            this.colorProIntegrateToolStripMenuItem.Name = "colorProIntegrateToolStripMenuItem";
+            this.colorProIntegrateToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
+            this.colorProIntegrateToolStripMenuItem.Text = "ColorPro Integrate";
+            this.colorProIntegrateToolStripMenuItem.Click += new System.EventHandler(this.colorProIntegrateToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 

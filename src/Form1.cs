@@ -225,7 +225,7 @@ namespace ColorProWheel
 		/// </summary>
 		private void CloseToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			if (prollingToolStripMenuItem.Checked)
+			if (colorProIntegrateToolStripMenuItem.Checked)
 			{
 				wheel.StopColorWheel();
 				wheel.CloseColorWheel();
@@ -532,9 +532,9 @@ namespace ColorProWheel
 		/// foreground changes. The item is ticked only after all of these, so a failed attempt can
 		/// be retried from the menu.
 		/// </summary>
-		private void prollingToolStripMenuItem_Click(object sender, EventArgs e)
+		private void colorProIntegrateToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (!prollingToolStripMenuItem.Checked)
+			if (!colorProIntegrateToolStripMenuItem.Checked)
 			{
 				if (!wheel.InitializeColorWheel())
                 {
@@ -558,7 +558,7 @@ namespace ColorProWheel
 				wheel.AddThreadPool();
 				this.Cursor = Cursors.Default;
 				this.AutoColorProIntegrate(true);
-				prollingToolStripMenuItem.Checked = true;
+				colorProIntegrateToolStripMenuItem.Checked = true;
 			}
 			else
 			{
@@ -570,7 +570,7 @@ namespace ColorProWheel
 				// Mode "none" and the cleared ticks mean that after the next enable no program is
 				// selected until one comes to the front or is picked.
 				wheel.SetColorWheelSupportMode("none");
-				prollingToolStripMenuItem.Checked = false;
+				colorProIntegrateToolStripMenuItem.Checked = false;
 				photoshopToolStripMenuItem.Checked = false;
 				photoshopToolStripMenuItem.ForeColor = Color.Black;
 				photoshopToolStripMenuItem.BackColor = Color.White;
@@ -670,11 +670,11 @@ namespace ColorProWheel
 				}
 				DialogResult resutl = MessageBox.Show(contextMenuStrip1, "ColorProWheel not connected!", "USB Cable not connected!", MessageBoxButtons.OK);
 				// With integration ticked, PerformClick runs the turn-off branch of
-				// prollingToolStripMenuItem_Click. That branch stops and closes the wheel, removes
+				// colorProIntegrateToolStripMenuItem_Click. That branch stops and closes the wheel, removes
 				// the hook and clears the program ticks.
 				if (DialogResult.OK == resutl)
                 {
-					this.prollingToolStripMenuItem.PerformClick();
+					this.colorProIntegrateToolStripMenuItem.PerformClick();
 				}
 			}
 			else

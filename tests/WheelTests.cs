@@ -100,7 +100,7 @@ namespace ColorProWheel.Tests
 		{
 			using (Form1 form = ShowForm1())
 			{
-				ToolStripMenuItem integration = Get<ToolStripMenuItem>(form, "prollingToolStripMenuItem");
+				ToolStripMenuItem integration = Get<ToolStripMenuItem>(form, "colorProIntegrateToolStripMenuItem");
 				Assert.Equal(new[] { "USB Cable not connected!: ColorProWheel not connected!" }, Answering(DialogResult.OK, integration.PerformClick));
 				Assert.False(integration.Checked);
 				using (new WheelEmulator(busy: true))
@@ -127,7 +127,7 @@ namespace ColorProWheel.Tests
 			using (WheelEmulator emulator = new WheelEmulator())
 			using (Form1 form = ShowForm1())
 			{
-				ToolStripMenuItem integration = Get<ToolStripMenuItem>(form, "prollingToolStripMenuItem");
+				ToolStripMenuItem integration = Get<ToolStripMenuItem>(form, "colorProIntegrateToolStripMenuItem");
 				integration.PerformClick();
 				SoftwareTests.Programs(form)[1].PerformClick();
 				Assert.Equal(new[] { "USB Cable not connected!: ColorProWheel not connected!" }, Answering(DialogResult.OK, () =>
