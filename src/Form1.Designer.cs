@@ -313,7 +313,7 @@ namespace ColorProWheel
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(178, 22);
             this.toolStripMenuItem1.Text = "Software";
-            this.toolStripMenuItem1.DropDownOpening += new System.EventHandler(this.OnToolStripMenuItemClicked);
+            this.toolStripMenuItem1.DropDownOpening += new System.EventHandler(this.OnToolStripMenuItemDropDownOpening);
             // 
             // photoshopToolStripMenuItem
             // 

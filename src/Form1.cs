@@ -844,7 +844,7 @@ namespace ColorProWheel
 		/// its top one item height above the cursor. For example, cursor Y 500 and height 22 put
 		/// the top at 478. AutoClose is off only for the Show call and is restored after it.
 		/// </summary>
-		void OnToolStripMenuItemClicked(object sender, EventArgs e)
+		void OnToolStripMenuItemDropDownOpening(object sender, EventArgs e)
         {
 			this.toolStripMenuItem1.DropDown.AutoClose = false;
 			Point ptMenu = new Point(0, 0);
