@@ -714,12 +714,12 @@ namespace ColorProWheel
 		/// </summary>
 		public void SetProgramToForeground(string programname)
 		{
-			Process [] temp = 
+			Process [] processes = 
 			System.Diagnostics.Process.GetProcessesByName(programname);
-			if (temp.FirstOrDefault() != null)   //判断即将打开的进程实例是否已存在  
+			if (processes.FirstOrDefault() != null)   //判断即将打开的进程实例是否已存在  
 			{
 				//如果可以获取,说明已经有实例在运行了  
-				IntPtr p = temp.FirstOrDefault().MainWindowHandle;
+				IntPtr p = processes.FirstOrDefault().MainWindowHandle;
 
 				ShowWindowAsync(p, 3);//SW_SHOWMAXIMIZED   
 

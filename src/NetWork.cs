@@ -23,10 +23,10 @@ namespace ColorProWheel
         
         public bool IsNeedUpdate()
         {
-            string json_string = @"https://downloads.example/dept-pmsd/ColorProWheel/SoftwareUpdateEnvironment_Win.json";
+            string json_url = @"https://downloads.example/dept-pmsd/ColorProWheel/SoftwareUpdateEnvironment_Win.json";
             string result;
             using (WebClient client = new WebClient())
-                result = client.DownloadString(json_string);
+                result = client.DownloadString(json_url);
             JObject jo = JObject.Parse(result);
             string AppName = jo.GetValue("appName", StringComparison.InvariantCultureIgnoreCase).
                 ToObject<string>();
@@ -76,7 +76,7 @@ namespace ColorProWheel
         public bool OpenUrl()
         {
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
-            Process TestUrl = null;
+            Process browser = null;
 
             if (key != null)
             {
@@ -88,10 +88,10 @@ namespace ColorProWheel
                 if (-1 == End)
                     End = path.Length;
 
-                TestUrl = Process.Start(path.Substring(Start, End - Start), colorprowheel_download_addr);
+                browser = Process.Start(path.Substring(Start, End - Start), colorprowheel_download_addr);
             }
 
-            return TestUrl != null;
+            return browser != null;
         }
 
         public bool ConnectNetUrl(whichurl wentopen)
